@@ -47,7 +47,8 @@ namespace System.Web.UI.WebControls {
             writer.Write(Space+this.ClientID + "_Object.render("+this.ClientID + ");");
             writer.Write(
         @"
-        </script>");
+        ");
+            writer.RenderEndTag();
         }
 
         [System.ComponentModel.Description(

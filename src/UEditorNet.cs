@@ -23,6 +23,8 @@ namespace System.Web.UI.WebControls {
             // rich content round-trips as plain form data and posts back through the TextBox
             // value.
             base.RenderBeginTag (writer);
+            // A browser drops the line break right after <textarea>, so a leading one in Text survives.
+            writer.Write(writer.NewLine);
             HttpUtility.HtmlEncode(this.Text, writer);
             base.RenderEndTag (writer);
             string Space = "            ";

@@ -22,7 +22,7 @@ class UEditorNetTests {
     static int Main() {
         UEditorNet editor = new UEditorNet { ID = "Content", Text = "<p>a & b</p>" };
         string html = Render(editor);
-        Check("Render", html.Contains(" name=\"Content\" id=\"Content\">&lt;p&gt;a &amp; b&lt;/p&gt;</textarea>")
+        Check("Render", html.Contains(" name=\"Content\" id=\"Content\">\n&lt;p&gt;a &amp; b&lt;/p&gt;</textarea>")
             && html.Contains("new baidu.editor.ui.Editor(Content_Option)")
             && html.Contains("Content_Object.render(Content);")
             && html.TrimEnd().EndsWith("</div>"), html);
